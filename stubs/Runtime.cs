@@ -446,7 +446,7 @@ namespace Android.Runtime
 
 		/// <summary>
 		/// The n_… handler delegate of the C# member of a peer type that implements a Java method: a member of an
-		/// interface it implements, or a bound virtual member it overrides, below its nearest bound base.
+		/// interface it implements, or a bound virtual member it overrides (ToString too), below its nearest bound base.
 		/// </summary>
 		static Delegate ManagedHandler (Type peer, string name, string signature)
 		{
@@ -456,7 +456,8 @@ namespace Android.Runtime
 			}).Concat (peer.GetMethods (BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance)
 				.Where (m => m.GetBaseDefinition () != m).Select (m => (declared: m.GetBaseDefinition (), target: m)));
 			foreach (var (declared, target) in implementations) {
-				var r = declared.GetCustomAttribute<RegisterAttribute> ();
+				// ToString overrides System.Object's; its [Register] is on Java.Lang.Object's override.
+				var r = declared.DeclaringType == typeof (object) ? target.GetCustomAttribute<RegisterAttribute> () : declared.GetCustomAttribute<RegisterAttribute> ();
 				if (IsBound (target.DeclaringType) || r == null || r.Name != name || r.Signature != signature || string.IsNullOrEmpty (r.Connector))
 					continue;
 				var connector = r.Connector.Split (':');
@@ -592,7 +593,7 @@ namespace Java.Lang
 		}
 
 		protected virtual IntPtr ThresholdClass {
-			get { return IntPtr.Zero; }
+			get { return JNIEnv.FindClass ("java/lang/Object", ref java_class_handle); }
 		}
 
 		protected virtual System.Type ThresholdType {
@@ -635,14 +636,33 @@ namespace Java.Lang
 			return (T) constructor.Invoke (BindingFlags.DoNotWrapExceptions, null, new object [] { handle, transfer }, null);
 		}
 
+		static Delegate cb_toString;
 		static IntPtr id_toString;
 		static IntPtr java_class_handle;
 
+		static Delegate GetToStringHandler ()
+		{
+			if (cb_toString == null)
+				cb_toString = JNINativeWrapper.CreateDelegate ((Func<IntPtr, IntPtr, IntPtr>) n_ToString);
+			return cb_toString;
+		}
+
+		/// <summary>
+		/// Java's toString on the Java object of a C# type that overrides ToString.
+		/// </summary>
+		static IntPtr n_ToString (IntPtr jnienv, IntPtr native__this)
+		{
+			return JNIEnv.NewString (GetObject<Object> (jnienv, native__this, JniHandleOwnership.DoNotTransfer).ToString ());
+		}
+
+		[Register ("toString", "()Ljava/lang/String;", "GetToStringHandler:Java.Lang.Object, Mono.Android")]
 		public override unsafe string ToString ()
 		{
 			if (id_toString == IntPtr.Zero)
 				id_toString = JNIEnv.GetMethodID (JNIEnv.FindClass ("java/lang/Object", ref java_class_handle), "toString", "()Ljava/lang/String;");
-			return JNIEnv.GetString (JNIEnv.CallObjectMethod (Handle, id_toString), JniHandleOwnership.TransferLocalRef);
+			if (GetType () == ThresholdType)
+				return JNIEnv.GetString (JNIEnv.CallObjectMethod (Handle, id_toString), JniHandleOwnership.TransferLocalRef);
+			return JNIEnv.GetString (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "toString", "()Ljava/lang/String;")), JniHandleOwnership.TransferLocalRef);
 		}
 
 		public void Dispose ()

@@ -47,6 +47,21 @@ namespace FrescoImageViewer.Tests
 			}
 		}
 
+		class Photo : Java.Lang.Object
+		{
+			readonly string name;
+
+			public Photo (string name)
+			{
+				this.name = name;
+			}
+
+			public override string ToString ()
+			{
+				return name;
+			}
+		}
+
 		class KeyCountingViewer : ImageViewer
 		{
 			public readonly List<Keycode> Keys = new List<Keycode> ();
@@ -119,6 +134,9 @@ namespace FrescoImageViewer.Tests
 
 			Assert.True (DialogOf (viewer).IsShowing);
 			Assert.Equal ("a.png", viewer.Url);
+
+			var photos = new ImageViewer.Builder (new Context (), new Java.Lang.Object [] { new Photo ("c.png") }).Show ();
+			Assert.Equal ("c.png", photos.Url);
 		}
 
 		[Fact]
