@@ -220,8 +220,7 @@ namespace Com.Talmelix.Frescoimageviewer
 			var p0 = Java.Lang.Object.GetObject<global::Android.Content.IDialogInterface> (native_p0, JniHandleOwnership.DoNotTransfer);
 			var p1 = (global::Android.Views.Keycode) native_p1;
 			var p2 = Java.Lang.Object.GetObject<global::Android.Views.KeyEvent> (native_p2, JniHandleOwnership.DoNotTransfer);
-			bool __ret = __this.OnKey (p0, p1, p2);
-			return __ret;
+			return __this.OnKey (p0, p1, p2);
 		}
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.talmelix.frescoimageviewer']/class[@name='ImageViewer']/method[@name='onKey' and count(parameter)=3 and parameter[1][@type='android.content.DialogInterface'] and parameter[2][@type='int'] and parameter[3][@type='android.view.KeyEvent']]"
