@@ -544,7 +544,7 @@ namespace Com.Talmelix.Frescoimageviewer
 				base (global::Android.Runtime.JNIEnv.StartCreateInstance ("mono/com/talmelix/frescoimageviewer/ImageViewer_OnDismissListenerImplementor", "()V"), JniHandleOwnership.TransferLocalRef)
 			{
 				// The Java constructor runs here, once the handle is in place.
-				global::Android.Runtime.JNIEnv.FinishCreateInstance (((global::Java.Lang.Object) this).Handle, "()V");
+				global::Android.Runtime.JNIEnv.FinishCreateInstance (Handle, "()V");
 				// Handlers receive sender as their first argument. It is stored as given, null
 				// included.
 				this.sender = sender;
@@ -702,7 +702,7 @@ namespace Com.Talmelix.Frescoimageviewer
 			{
 				// The Java constructor runs only after the allocated handle is stored; sender is
 				// assigned after that.
-				global::Android.Runtime.JNIEnv.FinishCreateInstance (((global::Java.Lang.Object) this).Handle, "()V");
+				global::Android.Runtime.JNIEnv.FinishCreateInstance (Handle, "()V");
 				this.sender = sender;
 			}
 
@@ -1578,11 +1578,11 @@ namespace Com.Talmelix.Frescoimageviewer
 					if (id_getData == IntPtr.Zero)
 						id_getData = JNIEnv.GetMethodID (class_ref, "getData", "()Ljava/util/List;");
 					// JavaList.FromJniHandle takes over the local list reference, and the result
-					// is cast to IList.
+					// comes back as an IList.
 					if (GetType () == ThresholdType)
-						return (global::System.Collections.IList) global::Android.Runtime.JavaList.FromJniHandle (JNIEnv.CallObjectMethod  (Handle, id_getData), JniHandleOwnership.TransferLocalRef);
+						return global::Android.Runtime.JavaList.FromJniHandle (JNIEnv.CallObjectMethod  (Handle, id_getData), JniHandleOwnership.TransferLocalRef);
 					else
-						return (global::System.Collections.IList) global::Android.Runtime.JavaList.FromJniHandle (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getData", "()Ljava/util/List;")), JniHandleOwnership.TransferLocalRef);
+						return global::Android.Runtime.JavaList.FromJniHandle (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getData", "()Ljava/util/List;")), JniHandleOwnership.TransferLocalRef);
 				}
 			}
 
